@@ -626,8 +626,8 @@ namespace tumblr_videos
         }
     
         /// <summary>
-        /// Runs on its own thread, yet it clears the list views directly without Invoke, unlike the
-        /// other off-thread code.
+        /// Runs on its own thread; like the other off-thread code, it clears the list views through
+        /// Invoke.
         /// </summary>
         public void ClearAll()
         {
@@ -636,11 +636,11 @@ namespace tumblr_videos
                 Menu_ListBox.Invoke(new MethodInvoker(() =>
                 {
                     Menu_ClearAll.Enabled = false;
+                    listView_All.Items.Clear();
+                    listView_Video.Items.Clear();
+                    listView_Pic.Items.Clear();
                 }
                                       ));
-                listView_All.Items.Clear();
-                listView_Video.Items.Clear();
-                listView_Pic.Items.Clear();
                 VideoList.Clear();
                 ImgList.Clear();
                 MSG(this.Tag.ToString());
