@@ -85,6 +85,7 @@ namespace Amib.Threading
                 shuttingDown = true;
                 queue.Clear();
                 aborted = workers.ToArray();
+                workers.Clear();
             }
             foreach (Thread worker in aborted)
             {
@@ -111,42 +112,35 @@ namespace Amib.Threading
 
         private void Work()
         {
-            try
+            while (true)
             {
-                while (true)
-                {
-                    KeyValuePair<WorkItemCallback, object> item;
-                    lock (queue)
-                    {
-                        if (queue.Count == 0 || shuttingDown)
-                        {
-                            return;
-                        }
-                        item = queue.Dequeue();
-                        running++;
-                    }
-                    try
-                    {
-                        item.Key(item.Value);
-                    }
-                    catch (Exception)
-                    {
-                        // The work item's result is not read, so neither is its exception.
-                    }
-                    finally
-                    {
-                        lock (queue)
-                        {
-                            running--;
-                        }
-                    }
-                }
-            }
-            finally
-            {
+                KeyValuePair<WorkItemCallback, object> item;
                 lock (queue)
                 {
-                    workers.Remove(Thread.CurrentThread);
+                    // Leaving in the same lock as the check, so an item queued meanwhile gets a
+                    // worker of its own.
+                    if (queue.Count == 0 || shuttingDown)
+                    {
+                        workers.Remove(Thread.CurrentThread);
+                        return;
+                    }
+                    item = queue.Dequeue();
+                    running++;
+                }
+                try
+                {
+                    item.Key(item.Value);
+                }
+                catch (Exception)
+                {
+                    // The work item's result is not read, so neither is its exception.
+                }
+                finally
+                {
+                    lock (queue)
+                    {
+                        running--;
+                    }
                 }
             }
         }

@@ -8,6 +8,14 @@ namespace tumblr_videos.Tests
     /// </summary>
     public class CollectTests
     {
+        // The arrow button beside 开始采集, then 单个视频解析, then the address in its input box.
+        private static void OneVideo(FormHost host, string address)
+        {
+            host.Click("BtnMore");
+            host.Click("单个视频解析ToolStripMenuItem");
+            host.Answer("OK", address);
+        }
+
         [Fact]
         public void CollectListsVideosAndPicturesAndSkipsMissingPage()
         {
@@ -67,9 +75,7 @@ namespace tumblr_videos.Tests
         {
             using (FormHost host = new FormHost())
             {
-                host.Click("BtnMore");
-                host.Click("单个视频解析ToolStripMenuItem");
-                host.Answer("OK", "https://www.tumblr.com/video/sampleblog/150000000001/700/");
+                OneVideo(host, "https://www.tumblr.com/video/sampleblog/150000000001/700/");
                 Assert.StartsWith("解析完毕", host.Answer("OK"));
                 Assert.Equal(new[] { "https://vt.tumblr.com/tumblr_o5video3QwE.mp4" }, host.Form.VideoList.ToArray());
                 Assert.Equal(1, host.Get(() => host.Control<ListView>("listView_Video").Items.Count));
@@ -81,9 +87,7 @@ namespace tumblr_videos.Tests
         {
             using (FormHost host = new FormHost())
             {
-                host.Click("BtnMore");
-                host.Click("单个视频解析ToolStripMenuItem");
-                host.Answer("OK", "https://sampleblog.tumblr.com/post/150000000001");
+                OneVideo(host, "https://sampleblog.tumblr.com/post/150000000001");
                 Assert.StartsWith("请输入正确的视频地址", host.Answer("OK"));
                 Assert.Empty(host.Form.VideoList);
             }
