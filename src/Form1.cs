@@ -117,16 +117,20 @@ namespace tumblr_videos
             }
                                                 ));
             // Cancel drops queued work items and Shutdown ends the workers; tStart is aborted next
-            // so StartWork cannot report a normal finish after this.
-            TPool.Cancel();
-            TPool.Shutdown();
+            // so StartWork cannot report a normal finish after this. TPool is still null when stop
+            // comes before StartWork has built the first pool.
+            if (TPool != null)
+            {
+                TPool.Cancel();
+                TPool.Shutdown();
+            }
             if (tStart != null) 
             {
                 tStart.Abort();
             }
             // Waits until the pool reports it is shutting down and the starter thread has ended,
             // so the counts shown below are final.
-            while (!TPool.IsShuttingdown||tStart.IsAlive)
+            while ((TPool != null && !TPool.IsShuttingdown)||tStart.IsAlive)
             {
                 Thread.Sleep(10);
             }
@@ -249,12 +253,15 @@ namespace tumblr_videos
             }
             catch (Exception ex)
             {
-                // This message text marks the exception raised when StopWork aborts this thread;
-                // only other errors are recorded.
-                if (ex.Message != "正在中止线程。")
+                // Nothing caught while StopWork aborts this thread is recorded, as the abort may
+                // come wrapped in another exception; only other errors are.
+                if ((Thread.CurrentThread.ThreadState & ThreadState.AbortRequested) == 0)
                 {
                     Error = true;
-                    ErrorMessage.AppendLine("主线程错误:" + ex.Message);
+                    lock (ErrorMessage)
+                    {
+                        ErrorMessage.AppendLine("主线程错误:" + ex.Message);
+                    }
                 }
                 Working = false;
                 BeginOrStopWork(Working);
@@ -384,7 +391,10 @@ namespace tumblr_videos
                             realCode = realCode.Substring(0, realCode.Length - 4);
                         }
                         mediaAddress_video_re = string.Format("https://vt.tumblr.com/tumblr_{0}.mp4", realCode);
-                        VideoList.Add(mediaAddress_video_re);
+                        lock (VideoList)
+                        {
+                            VideoList.Add(mediaAddress_video_re);
+                        }
                         addNewItem(mediaAddress_video_re, "Mp4", listView_All);
                         addNewItem(mediaAddress_video_re, "Mp4", listView_Video);
                     }
@@ -397,10 +407,13 @@ namespace tumblr_videos
             catch (Exception ex)
             {
                 getVideoOne = true;
-                if (ex.Message != "正在中止线程。")
+                if ((Thread.CurrentThread.ThreadState & ThreadState.AbortRequested) == 0)
                 {
                     Error = true;
-                    ErrorMessage.AppendLine(string.Format("视频解析线程错误:{0},视频地址为:{1}", ex.Message, url));
+                    lock (ErrorMessage)
+                    {
+                        ErrorMessage.AppendLine(string.Format("视频解析线程错误:{0},视频地址为:{1}", ex.Message, url));
+                    }
                 }
                 // Returns "0" in place of the input to mark failure; callers shown here never read
                 // the result.
@@ -443,7 +456,10 @@ namespace tumblr_videos
                     {
                         string mediaAddress = mc[j].Groups[1].Value.ToString();
                         string style = mc[j].Groups[2].Value.ToString();
-                        ImgList.Add(mediaAddress);
+                        lock (ImgList)
+                        {
+                            ImgList.Add(mediaAddress);
+                        }
                         addNewItem(mediaAddress, style, listView_All);
                         addNewItem(mediaAddress, style, listView_Pic);
                     }
@@ -452,12 +468,15 @@ namespace tumblr_videos
             }
             catch (Exception ex)
             {
-                if (ex.Message != "正在中止线程。")
+                if ((Thread.CurrentThread.ThreadState & ThreadState.AbortRequested) == 0)
                 {
                     Error = true;
                     // "/false" is removed so the logged address reads like the photoset link
                     // without its trailing flag.
-                    ErrorMessage.AppendLine(string.Format("图片解析线程错误:{0},图片列表地址为:{1}", ex.Message, url.Replace("/false", "")));
+                    lock (ErrorMessage)
+                    {
+                        ErrorMessage.AppendLine(string.Format("图片解析线程错误:{0},图片列表地址为:{1}", ex.Message, url.Replace("/false", "")));
+                    }
                 }
                 return "0";
             }
@@ -508,9 +527,9 @@ namespace tumblr_videos
                         break;
                     }
                 }
-                // count reaches 5 only after all retries, so a page that never returned OK is
-                // skipped; the final retry's result is never parsed even if it succeeds.
-                if (count < 5)
+                // A page that never returned OK, after all retries, is skipped; one that the final
+                // retry loaded is parsed.
+                if (hr.StatusCode == HttpStatusCode.OK)
                 {
                     if (b.GetVideo)
                     {
@@ -526,7 +545,10 @@ namespace tumblr_videos
                             // into vt.tumblr.com/tumblr_<id>.mp4.
                             string realCode = match_video[j].Groups[1].Value.ToString();
                             string mediaAddress_video = string.Format("https://vt.tumblr.com/tumblr_{0}.mp4",realCode);
-                            VideoList.Add(mediaAddress_video);
+                            lock (VideoList)
+                            {
+                                VideoList.Add(mediaAddress_video);
+                            }
                             addNewItem(mediaAddress_video, "Mp4", listView_All);
                             addNewItem(mediaAddress_video, "Mp4", listView_Video);
                         }
@@ -565,7 +587,10 @@ namespace tumblr_videos
                             // are not listed next to the full images.
                             if (size != "120")
                             {
-                                ImgList.Add(mediaAddress);
+                                lock (ImgList)
+                                {
+                                    ImgList.Add(mediaAddress);
+                                }
                                 addNewItem(mediaAddress, style, listView_All);
                                 addNewItem(mediaAddress, style, listView_Pic);
                             }
@@ -578,10 +603,13 @@ namespace tumblr_videos
             }
             catch (Exception ex)
             {
-                if (ex.Message != "正在中止线程。")
+                if ((Thread.CurrentThread.ThreadState & ThreadState.AbortRequested) == 0)
                 {
                     Error = true;
-                    ErrorMessage.AppendLine(string.Format("页面解析线程错误:{0},页面序号为:{1}", ex.Message, b.page));
+                    lock (ErrorMessage)
+                    {
+                        ErrorMessage.AppendLine(string.Format("页面解析线程错误:{0},页面序号为:{1}", ex.Message, b.page));
+                    }
                 }
                 return "0";
             }
@@ -732,13 +760,15 @@ namespace tumblr_videos
                 if (saveDialog.ShowDialog() == DialogResult.OK)
                 {
                     // File.CreateText overwrites an existing file, so the export replaces rather
-                    // than appends.
-                    StreamWriter sw = File.CreateText(saveDialog.FileName);
-                    for (int i = 0; i < ListViewArr[disPlayCode].Items.Count; i++)
+                    // than appends. The using block closes the file also when a write throws.
+                    using (StreamWriter sw = File.CreateText(saveDialog.FileName))
                     {
-                        sw.WriteLine(ListViewArr[disPlayCode].Items[i].SubItems[1].Text);
+                        for (int i = 0; i < ListViewArr[disPlayCode].Items.Count; i++)
+                        {
+                            sw.WriteLine(ListViewArr[disPlayCode].Items[i].SubItems[1].Text);
+                        }
+                        sw.Close();
                     }
-                    sw.Close();
                     MessageBox.Show("保存完毕!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
             }
@@ -883,12 +913,14 @@ namespace tumblr_videos
                 htmlContent.AppendLine("</html>");
 
                 // FileMode.Append would add to an existing file, but the timestamped name means a
-                // new file in practice.
-                FileStream fs = new FileStream(FilePath, FileMode.Append);
-                StreamWriter sw = new StreamWriter(fs, Encoding.UTF8);
-                sw.Write(htmlContent.ToString());
-                sw.Close();
-                fs.Close();
+                // new file in practice. The using blocks close the file also when a write throws.
+                using (FileStream fs = new FileStream(FilePath, FileMode.Append))
+                using (StreamWriter sw = new StreamWriter(fs, Encoding.UTF8))
+                {
+                    sw.Write(htmlContent.ToString());
+                    sw.Close();
+                    fs.Close();
+                }
                 return true;
             }
             catch (Exception ex)

@@ -61,8 +61,7 @@ namespace tumblr_videos.Tests
                 FormHost.Until(() => host.Form.Working && host.Form.TPool != null && host.Form.TPool.WaitingCallbacks > 0);
                 host.Click("BtnStart");
                 Assert.StartsWith("采集已停止", host.Answer("OK"));
-                // Mono's abort message is not the one StartWork expects, so the stop is also reported.
-                host.Answer("OK");
+                Assert.False(host.Form.Error);
                 Assert.True(host.Form.TPool.IsShuttingdown);
                 Assert.False(host.Form.tStart.IsAlive);
                 Assert.True(host.Get(() => host.Control<TextBox>("BolgNameBox").Enabled && host.Control<ListView>("listView_All").Enabled));
