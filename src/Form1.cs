@@ -113,7 +113,7 @@ namespace tumblr_videos
         {
             BtnStart.Invoke(new MethodInvoker(() =>
             {
-                BtnStart.Text = string.Format("停止中");
+                BtnStart.Text = "停止中";
             }
                                                 ));
             // Cancel drops queued work items and Shutdown ends the workers; tStart is aborted next
@@ -381,7 +381,7 @@ namespace tumblr_videos
                 string mediaAddress_video_re = string.Empty;
                 if (match_video_re.Count > 0)
                 {
-                    string realCode = match_video_re[0].Groups[1].Value.ToString();
+                    string realCode = match_video_re[0].Groups[1].Value;
                     if (!string.IsNullOrEmpty(realCode))
                     {
                         // A trailing "/480" size segment is cut off, so "abc123/480" becomes
@@ -454,8 +454,8 @@ namespace tumblr_videos
                 {
                     for (int j = 0; j < mc.Count; j++)
                     {
-                        string mediaAddress = mc[j].Groups[1].Value.ToString();
-                        string style = mc[j].Groups[2].Value.ToString();
+                        string mediaAddress = mc[j].Groups[1].Value;
+                        string style = mc[j].Groups[2].Value;
                         lock (ImgList)
                         {
                             ImgList.Add(mediaAddress);
@@ -543,7 +543,7 @@ namespace tumblr_videos
                         {
                             // The id captured from a tumblr_<id>_frameN.jpg thumbnail is turned
                             // into vt.tumblr.com/tumblr_<id>.mp4.
-                            string realCode = match_video[j].Groups[1].Value.ToString();
+                            string realCode = match_video[j].Groups[1].Value;
                             string mediaAddress_video = string.Format("https://vt.tumblr.com/tumblr_{0}.mp4",realCode);
                             lock (VideoList)
                             {
@@ -566,7 +566,7 @@ namespace tumblr_videos
                         System.Diagnostics.Debug.WriteLine(string.Format("找到图片列表: {0} ", Img_list_match.Count));
                         for (int j = 0; j < Img_list_match.Count; j++)
                         {
-                            string mediaAddress_img_list = Img_list_match[j].Groups[1].Value.ToString();
+                            string mediaAddress_img_list = Img_list_match[j].Groups[1].Value;
                             // Photosets are resolved by new work items in the same pool, so their
                             // results arrive after this page returns.
                             TPool.QueueWorkItem(getImgRealAdds, mediaAddress_img_list);
@@ -580,9 +580,9 @@ namespace tumblr_videos
                         System.Diagnostics.Debug.WriteLine(string.Format("找到单张图片: {0} ", match.Count));
                         for (int j = 0; j < match.Count; j++)
                         {
-                            string mediaAddress = match[j].Groups[1].Value.ToString();
-                            string size = match[j].Groups[2].Value.ToString();
-                            string style = match[j].Groups[3].Value.ToString();
+                            string mediaAddress = match[j].Groups[1].Value;
+                            string size = match[j].Groups[2].Value;
+                            string style = match[j].Groups[3].Value;
                             // Images whose size suffix is _120 are skipped, so thumbnail copies
                             // are not listed next to the full images.
                             if (size != "120")
@@ -881,17 +881,15 @@ namespace tumblr_videos
                 {
                     for (int i = 0; i < itemsList.Items.Count; i++)
                     {
-                        string thumbnailUrl;
                         string videoUrl = itemsList.Items[i].SubItems[1].Text;
                         // Reverses the mp4 address built during collection back to its id, then
                         // points at that id's frame1 thumbnail; for tumblr_abc.mp4 the image is
                         // tumblr_abc_frame1.jpg.
                         string videoName = videoUrl.Replace("https://vt.tumblr.com/tumblr_", "").Replace(".mp4", "");
-                        thumbnailUrl = string.Format("http://media.tumblr.com/tumblr_{0}_frame1.jpg", videoName);
+                        string thumbnailUrl = string.Format("http://media.tumblr.com/tumblr_{0}_frame1.jpg", videoName);
                         // The full address goes in alt so the page's scripts can copy it from the
                         // chosen thumbnail.
-                        string tempStr = string.Format("<li><img src =\"{0}\" alt=\"{1}\" /></li>", thumbnailUrl, videoUrl);
-                        htmlContent.AppendLine(tempStr);
+                        htmlContent.AppendLine(string.Format("<li><img src =\"{0}\" alt=\"{1}\" /></li>", thumbnailUrl, videoUrl));
                     }
                 }
                 else
@@ -899,8 +897,7 @@ namespace tumblr_videos
                     for (int i = 0; i < itemsList.Items.Count; i++)
                     {
                         string imgUrl = itemsList.Items[i].SubItems[1].Text;
-                        string tempStr = string.Format("<li><img src =\"{0}\" alt=\"{1}\" /></li>", imgUrl,imgUrl);
-                        htmlContent.AppendLine(tempStr);
+                        htmlContent.AppendLine(string.Format("<li><img src =\"{0}\" alt=\"{1}\" /></li>", imgUrl,imgUrl));
                     }
                 }
                 htmlContent.AppendLine("</ul>");
