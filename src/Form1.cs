@@ -201,12 +201,12 @@ namespace tumblr_videos
                     PageNumNow = startPage + i;
                     // A new BolgInfo per page, because each queued item keeps its own reference
                     // and a shared object would be changed under running workers.
-                    BolgInfo bolgInfoStu = new BolgInfo();
-                    bolgInfoStu.name = bolgName;
-                    bolgInfoStu.page = PageNumNow;
-                    bolgInfoStu.GetVideo = checkbox_video.Checked;
-                    bolgInfoStu.GetImg = checkbox_img.Checked;
-                    TPool.QueueWorkItem(getMediasList, bolgInfoStu);
+                    BolgInfo bolgInfo = new BolgInfo();
+                    bolgInfo.name = bolgName;
+                    bolgInfo.page = PageNumNow;
+                    bolgInfo.GetVideo = checkbox_video.Checked;
+                    bolgInfo.GetImg = checkbox_img.Checked;
+                    TPool.QueueWorkItem(getMediasList, bolgInfo);
                     MSG(string.Format("页面视频采集加入线程,当前页:{0}", PageNumNow));
                 }
                 // Photoset lookups are queued by page workers while this loop runs, so waiting for
@@ -269,66 +269,66 @@ namespace tumblr_videos
         }
     
         /// <summary>
-        /// b is true while collecting: inputs, list views and the more-button are disabled, and the
-        /// start button text becomes the stop label.
+        /// working is true while collecting: inputs, list views and the more-button are disabled, and
+        /// the start button text becomes the stop label.
         /// </summary>
-        public void BeginOrStopWork(bool b)
+        public void BeginOrStopWork(bool working)
         {
             BolgNameBox.Invoke(new MethodInvoker(() =>
             {
-                BolgNameBox.Enabled = !b;
+                BolgNameBox.Enabled = !working;
             }
                                                ));
             checkbox_img.Invoke(new MethodInvoker(() =>
             {
-                checkbox_img.Enabled = !b;
+                checkbox_img.Enabled = !working;
             }
                                                 ));
     
             checkbox_video.Invoke(new MethodInvoker(() =>
             {
-                checkbox_video.Enabled = !b;
+                checkbox_video.Enabled = !working;
             }
                                                   ));
     
             StartPage.Invoke(new MethodInvoker(() =>
             {
-                StartPage.Enabled = !b;
+                StartPage.Enabled = !working;
             }
                                              ));
             PageNum.Invoke(new MethodInvoker(() =>
             {
-                PageNum.Enabled = !b;
+                PageNum.Enabled = !working;
             }
                                            ));
             MaxThreadbox.Invoke(new MethodInvoker(() =>
             {
-                MaxThreadbox.Enabled = !b;
+                MaxThreadbox.Enabled = !working;
             }
                                                 ));
             listView_All.Invoke(new MethodInvoker(() =>
             {
-                listView_All.Enabled = !b;
+                listView_All.Enabled = !working;
             }
                                                 ));
             listView_Video.Invoke(new MethodInvoker(() =>
             {
-                listView_Video.Enabled = !b;
+                listView_Video.Enabled = !working;
             }
                                           ));
             listView_Pic.Invoke(new MethodInvoker(() =>
             {
-                listView_Pic.Enabled = !b;
+                listView_Pic.Enabled = !working;
             }
                                           ));
             BtnMore.Invoke(new MethodInvoker(() =>
             {
-                BtnMore.Enabled = !b;
+                BtnMore.Enabled = !working;
             }
                                            ));
             BtnStart.Invoke(new MethodInvoker(() =>
             {
-                BtnStart.Text = string.Format(BtnStart.Tag.ToString(), !b ? "开始" : "结束");
+                BtnStart.Text = string.Format(BtnStart.Tag.ToString(), !working ? "开始" : "结束");
             }
                                             ));
         }
@@ -508,10 +508,10 @@ namespace tumblr_videos
         /// </summary>
         public object getMediasList(object obj)
         {
-            BolgInfo b = obj as BolgInfo;
+            BolgInfo bolgInfo = obj as BolgInfo;
             try
             {
-                string pageUrl = string.Format("http://{0}.tumblr.com/page/{1}", b.name, b.page);
+                string pageUrl = string.Format("http://{0}.tumblr.com/page/{1}", bolgInfo.name, bolgInfo.page);
                 XJHTTP http = new XJHTTP();
                 HttpResults hr = http.GetHtml(pageUrl);
                 int count = 0;
@@ -531,7 +531,7 @@ namespace tumblr_videos
                 // retry loaded is parsed.
                 if (hr.StatusCode == HttpStatusCode.OK)
                 {
-                    if (b.GetVideo)
+                    if (bolgInfo.GetVideo)
                     {
                         ////视频地址的正则表达式
                         string html_video = "https{0,1}://media\\.tumblr\\.com/tumblr_([a-zA-Z0-9]*?)_frame\\d+\\.jpg";
@@ -556,7 +556,7 @@ namespace tumblr_videos
     
     
     
-                    if (b.GetImg)
+                    if (bolgInfo.GetImg)
                     {
                         ////图片列表的正则表达式
                         string html_img_list = "src=\"(https{0,1}://.*?\\.tumblr\\.com/post/\\d+/photoset_iframe/.*?/tumblr_.*?/\\d+/false)\"";
@@ -599,7 +599,7 @@ namespace tumblr_videos
                 }
                 // The page number is returned on success and "0" on failure; the pool result is
                 // not read.
-                return b.page;   
+                return bolgInfo.page;   
             }
             catch (Exception ex)
             {
@@ -608,7 +608,7 @@ namespace tumblr_videos
                     Error = true;
                     lock (ErrorMessage)
                     {
-                        ErrorMessage.AppendLine(string.Format("页面解析线程错误:{0},页面序号为:{1}", ex.Message, b.page));
+                        ErrorMessage.AppendLine(string.Format("页面解析线程错误:{0},页面序号为:{1}", ex.Message, bolgInfo.page));
                     }
                 }
                 return "0";
@@ -846,10 +846,10 @@ namespace tumblr_videos
         }
 
         /// <summary>
-        /// b chooses the layout: true builds video thumbnails, false builds direct image tags.
+        /// isVideo chooses the layout: true builds video thumbnails, false builds direct image tags.
         /// Returns false after showing the error.
         /// </summary>
-        public bool WriteToHtml(string FilePath, SkinListView itemsList,bool b)
+        public bool WriteToHtml(string FilePath, SkinListView itemsList,bool isVideo)
         {
             try
             {
@@ -858,7 +858,7 @@ namespace tumblr_videos
                 htmlContent.AppendLine("<html>");
                 htmlContent.AppendLine("<head>");
                 htmlContent.AppendLine("  <meta charset=\"UTF-8\">");
-                if (b)
+                if (isVideo)
                 {
                     htmlContent.AppendLine("  <title>Select Your Videos</title>");
                 }
@@ -869,7 +869,7 @@ namespace tumblr_videos
                 htmlContent.AppendLine("    <link rel=\"stylesheet\" href=\"css/style.css\" media=\"screen\" type=\"text/css\" />");
                 htmlContent.AppendLine("</head>");
                 htmlContent.AppendLine("<body>");
-                htmlContent.AppendLine(b?"<p class=\"p1\">选择你要下载的视频</p>":"<p class=\"p1\">选择你要下载的图片</p>");
+                htmlContent.AppendLine(isVideo?"<p class=\"p1\">选择你要下载的视频</p>":"<p class=\"p1\">选择你要下载的图片</p>");
                 htmlContent.AppendLine("  <div class=\"clearfix\">");
                 htmlContent.AppendLine("  <button class=\"select\">&nbsp;</button>");
                 htmlContent.AppendLine("  <button class=\"send\" data-counter=\"0\">&#10004;</button>");
@@ -877,7 +877,7 @@ namespace tumblr_videos
                 htmlContent.AppendLine("<div style=\"text-align:center;clear: both\">");
                 htmlContent.AppendLine("</div>");
                 htmlContent.AppendLine("<ul>");
-                if (b)
+                if (isVideo)
                 {
                     for (int i = 0; i < itemsList.Items.Count; i++)
                     {
